@@ -421,9 +421,9 @@ namespace Recursive_descent_parser_beldario
                 
                 Console.Write(finaltable[i]);
                 res += finaltable[i];
-                Console.WriteLine("\n语法分析过程如下：");
-                res += "\r\n语法分析过程如下：\r\n";
             }
+            Console.WriteLine("\n语法分析过程如下：");
+            res += "\r\n语法分析过程如下：\r\n";
         }
         void program()   //程序
         {
@@ -520,7 +520,6 @@ namespace Recursive_descent_parser_beldario
                         match("(");
                         bool1();
                         match(")");
-                        stmt();
                         break;
                     case 800:             /*stmt-->break      */
                         Console.WriteLine("stmt --> break");
@@ -590,7 +589,6 @@ namespace Recursive_descent_parser_beldario
                         {
                             Console.WriteLine("bool --> expr");
                             res += "bool --> expr\r\n";
-                            expr();
                             break;
                         }
                 }
