@@ -49,6 +49,14 @@ namespace Recursive_descent_parser_beldario
             Assert.Equal(2, res.Split("语法分析过程如下：").Length);
         }
 
+        [Fact]
+        public void long_comment_word_and_program_fit_the_tables()  //注释、标识符长于20，单词多于100，样例多于1000字符
+        {
+            string s = "{ /* a comment longer than twenty characters */ counterOfTheLongLoop = 0;";
+            for (int i = 0; i < 100; i++) s += " n = n + " + i + ";";
+            Assert.EndsWith(done, analyse(s + " }"));
+        }
+
         [Theory]
         [InlineData("{ a = 1 # 2; }")]
         [InlineData("{ a = b | c; }")]

@@ -5,22 +5,22 @@ namespace Recursive_descent_parser_beldario
     {
         char lookahead; //向前看字符
         public string res = "";
-        char[] prog = new char[1000]; //测试样例
+        char[] prog; //测试样例
         int p = 0;                   //prog测试样例指针，始终指向下一位，向前看缓冲点
         string[] keyword = { "if", "for", "else", "while", "do", "float", "int", "break" };
-        string[] keywordtable = new string[20];     //关键字符号表
+        string[] keywordtable;     //关键字符号表
         string[] re_keywordtable = new string[20];
-        string[] digittable = new string[20];       //常数符号表
+        string[] digittable;       //常数符号表
         string[] re_digittable = new string[20];
-        string[] otherchartable = new string[20];   //其他符号表
+        string[] otherchartable;   //其他符号表
         string[] re_otherchartable = new string[20];
-        string[] idtable = new string[20];          //标识符符号表
+        string[] idtable;          //标识符符号表
         string[] re_idtable = new string[20];
-        string[] notetable = new string[20];        //注释符号表
-        string[] finaltable = new string[100];      //总表
+        string[] notetable;        //注释符号表
+        string[] finaltable;      //总表
 
-        int[] finaltableint = new int[100];         //总表编码
-        char[] word = new char[20];                 //整理好的单词
+        int[] finaltableint;         //总表编码
+        char[] word;                 //整理好的单词
         int digit_num = 0;  //常数符号表中符号数
         int keyword_num = 0;//关键字符号表中符号数
         int otherchar_num = 0;//其他符号表中符号数
@@ -33,7 +33,10 @@ namespace Recursive_descent_parser_beldario
 
         public syntax_analysis(string s)
         {
-            for (int i = 0; i < 1000; i++)
+            int n = s.Length + 2;  //每个单词至少一个字符，各表按测试样例长度分配
+            prog = new char[n]; word = new char[n]; finaltable = new string[n]; finaltableint = new int[n];
+            keywordtable = new string[n]; digittable = new string[n]; otherchartable = new string[n]; idtable = new string[n]; notetable = new string[n];
+            for (int i = 0; i < n; i++)
             {
                 prog[i] = '\0';
             }
@@ -51,7 +54,7 @@ namespace Recursive_descent_parser_beldario
 
         void initialize() //初始化
         {
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < word.Length; i++)
             {
                 word[i] = '\0';
             }
@@ -205,7 +208,7 @@ namespace Recursive_descent_parser_beldario
                 ch = prog[p++];
             }
             p--;
-            String s = word.ToString();
+            String s = new string(word, 0, i);
             i = 0;
             while (word[i] != '\0')    //识别出标识符
             {
@@ -236,9 +239,9 @@ namespace Recursive_descent_parser_beldario
             char ch = lookahead;
             int i = 0;   //word index
             ch = prog[p++];
-            String s = word.ToString();
             while (true)
             {
+                if (ch == '\0') { error(); p--; break; }  //注释没有结束
                 if (ch == '*')
                 {
                     ch = prog[p++];
@@ -246,13 +249,14 @@ namespace Recursive_descent_parser_beldario
                     else
                     {
                         p--;
-                        word[i++] = ch;
+                        word[i++] = '*';
                     }
                 }
                 else
                     word[i++] = ch;
                 ch = prog[p++];
             }
+            String s = new string(word, 0, i);
             notetable[note_num++] = s;
         }
 
