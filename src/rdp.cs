@@ -142,8 +142,7 @@ namespace Recursive_descent_parser_beldario
                 s += word[i].ToString();
                 i++;
             }
-            String s1 = new string(word);
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < keyword.Length; i++)
             {
                 if (string.Compare(s, keyword[i]) == 0)
                 {
